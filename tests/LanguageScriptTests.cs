@@ -5,7 +5,7 @@ using Xunit;
 
 // One class, since PlayerPrefs is shared.
 public class LanguageScriptTests {
-	public LanguageScriptTests() {
+	static LanguageScriptTests() {
 		var ordner = Path.Combine(AppContext.BaseDirectory, "Resources", "_deutsch");
 		Directory.CreateDirectory(ordner);
 		File.WriteAllText(Path.Combine(ordner, "in_game.txt"), "x;y\nende;Beenden\r\nstart;Los\nstart;Anders\n");
