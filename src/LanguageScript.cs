@@ -62,8 +62,8 @@ public class LanguageScript : MonoBehaviour {
 		var ressourcen = (TextAsset) Resources.Load(wo);
 		var zeile = ressourcen.text.Split("\n"[0]);
 		for (var a = 0; a < zeile.Length; a++) {
-			// Lines of three characters or fewer, such as blank ones, are skipped.
-			if (zeile[a].Length > 3) {
+			// Lines of three characters or fewer, such as blank ones, and lines without ';' are skipped.
+			if (zeile[a].Length > 3 && zeile[a].Contains(";")) {
 				var attribut = zeile[a].Split(";"[0]);
 				// Entries start at slot 1 and slot 0 stays unused, so the 1000-slot arrays hold at
 				// most 999 entries.
@@ -79,7 +79,7 @@ public class LanguageScript : MonoBehaviour {
 
 	public string GetConfig(string wo, string was) {
 		try { 
-			var eindatei = new StreamReader(wo);
+			using var eindatei = new StreamReader(wo);
 			var erg = string.Empty;
 			var line = eindatei.ReadLine();
 			while ((line != null) && (erg == string.Empty)) {

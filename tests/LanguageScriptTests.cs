@@ -8,7 +8,7 @@ public class LanguageScriptTests {
 	static LanguageScriptTests() {
 		var ordner = Path.Combine(AppContext.BaseDirectory, "Resources", "_deutsch");
 		Directory.CreateDirectory(ordner);
-		File.WriteAllText(Path.Combine(ordner, "in_game.txt"), "x;y\nende;Beenden\r\nstart;Los\nstart;Anders\n");
+		File.WriteAllText(Path.Combine(ordner, "in_game.txt"), "x;y\nohne trenner\nende;Beenden\r\nstart;Los\nstart;Anders\n");
 	}
 
 	private static LanguageScript Starten(string sprache) {
@@ -44,5 +44,9 @@ public class LanguageScriptTests {
 		Assert.Equal("80", skript.GetConfig(datei, "volume"));
 		Assert.Equal(string.Empty, skript.GetConfig(datei, "musik"));
 		Assert.Equal(string.Empty, skript.GetConfig(datei + ".fehlt", "volume"));
+
+		File.WriteAllText(datei, "volume\n");
+		skript.GetConfig(datei, "volume");
+		File.Open(datei, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 	}
 }
