@@ -60,11 +60,11 @@ public class LanguageScript : MonoBehaviour {
 		Debug.Log("GetLangauge() " + wo);
 		
 		var ressourcen = (TextAsset) Resources.Load(wo);
-		var zeile = ressourcen.text.Split("\n"[0]);
+		var zeile = ressourcen.text.Split('\n');
 		for (var a = 0; a < zeile.Length; a++) {
 			// Lines of three characters or fewer, such as blank ones, and lines without ';' are skipped.
 			if (zeile[a].Length > 3 && zeile[a].Contains(";")) {
-				var attribut = zeile[a].Split(";"[0]);
+				var attribut = zeile[a].Split(';');
 				// Entries start at slot 1 and slot 0 stays unused, so the 1000-slot arrays hold at
 				// most 999 entries.
 				lang_anzahl ++;
@@ -83,7 +83,7 @@ public class LanguageScript : MonoBehaviour {
 			var erg = string.Empty;
 			var line = eindatei.ReadLine();
 			while ((line != null) && (erg == string.Empty)) {
-				var attribut = line.Split(";"[0]);
+				var attribut = line.Split(';');
 				if (attribut[0] == was) erg = attribut[1];
 				line = eindatei.ReadLine();
 			}
